@@ -50,6 +50,27 @@ namespace ELISOLATEDSERVICESLib
 			m_wkConnectionPointContainer = new global::System.WeakReference((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWObj, false);
 		}
 
+		~_IELServicesEvents_EventProvider()
+		{
+			lock (this)
+			{
+				try
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (_IELServicesEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						}
+						global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					}
+				}
+				catch (global::System.Exception)
+				{
+				}
+			}
+		}
+
 		public void Dispose()
 		{
 			// Runs this object's Finalize override by virtual dispatch, then stops the garbage
@@ -89,6 +110,28 @@ namespace ELISOLATEDSERVICESLib
 		[global::System.Runtime.InteropServices.DispId(5)]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void DeleteAnalysisTechnique(int WHType, int ProgId);
+	}
+
+	[global::System.Runtime.InteropServices.ComImport]
+	[global::System.Runtime.InteropServices.Guid("5F66904B-7CDF-4687-9225-834680F025B1")]
+	[global::System.Runtime.InteropServices.CoClass(typeof(ELServicesClass))]
+	public interface ELServices : IELServices, _IELServicesEvents_Event
+	{
+	}
+
+	[global::System.Runtime.InteropServices.ComImport]
+	[global::System.Runtime.InteropServices.Guid("FB6E92F1-3325-4E80-9ABE-1C3B94E5F961")]
+	[global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+	public interface _IELServicesEvents
+	{
+	}
+
+	[global::System.Runtime.InteropServices.ComEventInterface(typeof(_IELServicesEvents), typeof(_IELServicesEvents_EventProvider))]
+	[global::System.Runtime.InteropServices.ComVisible(false)]
+	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+	public interface _IELServicesEvents_Event
+	{
 	}
 
 	/// <summary>
