@@ -35,10 +35,8 @@ namespace ELISOLATEDSERVICESLib
 		/// </summary>
 		void Init()
 		{
-			global::System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
 			global::System.Guid riid = new global::System.Guid(new byte[] { 241, 146, 110, 251, 37, 51, 128, 78, 154, 190, 28, 59, 148, 229, 249, 97 });
-			((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out m_ConnectionPoint);
 			// Holds the sink helpers connected through this provider.
 			m_aEventSinkHelpers = new global::System.Collections.ArrayList();
 		}
