@@ -20,7 +20,7 @@ namespace ELISOLATEDSERVICESLib
 		}
 	}
 
-	internal sealed partial class _IELServicesEvents_EventProvider : _IELServicesEvents_Event, global::System.IDisposable
+	internal sealed class _IELServicesEvents_EventProvider : _IELServicesEvents_Event, global::System.IDisposable
 	{
 		private global::System.Collections.ArrayList m_aEventSinkHelpers;
 
